@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace BulletsParser_TraceLabComponent.Tests
+{
+    public class BulletsParserTests
+    {
+        [Theory]
+        [InlineData(Bullet_type.Integers, Bullet_type.Letters, "1", "2", "a", "b")]
+        [InlineData(Bullet_type.Letters, Bullet_type.RomanNumerals, "a", "b", "i", "ii")]
+        [InlineData(Bullet_type.RomanNumerals, Bullet_type.Integers, "i", "ii", "1", "2")]
+        public void get_items_splits_both_levels_and_appends_other_lines(Bullet_type level1, Bullet_type level2, string first1, string second1, string first2, string second2)
+        {
+            string[] lines = { first1 + ". Intro", first2 + ". first", "more", second2 + ". second", second1 + ". Next" };
+            List<string> items = BulletsParser_TL.get_items(lines, level1, level2, ".");
+            Assert.Equal(new List<string> { first1 + ". Intro", first1 + ". Intro\n" + first2 + ". firstmore", first1 + ". Intro\n" + second2 + ". second", second1 + ". Next" }, items);
+        }
+
+        [Fact]
+        public void parse_line_splits_key_and_value_at_delimiter()
+        {
+            Assert.Equal(new[] { "1", " Intro" }, BulletsParser_TL.parse_line("1. Intro", "."));
+            Assert.Equal(new[] { "Intro", "" }, BulletsParser_TL.parse_line("Intro", "."));
+        }
+
+        [Fact]
+        public void Slice_counts_negative_end_from_back()
+        {
+            int[] source = { 1, 2, 3, 4 };
+            Assert.Equal(new[] { 2, 3 }, source.Slice(1, 3));
+            Assert.Equal(new[] { 1, 2, 3 }, source.Slice(0, -1));
+        }
+    }
+}

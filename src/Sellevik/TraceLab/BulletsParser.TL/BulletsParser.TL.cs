@@ -46,7 +46,7 @@ namespace BulletsParser_TraceLabComponent
             {
             	collection.Add(new TLArtifact(Convert.ToString(count), item));
             	Workspace.Store("outputName", collection);
-            	string file_path = outdir+ "\\S"+count+".txt";
+            	string file_path = Path.Combine(outdir, "S"+count+".txt");
             	File.WriteAllText(file_path,item);
             	count++;
             }

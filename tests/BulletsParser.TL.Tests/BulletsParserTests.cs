@@ -1,10 +1,27 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BulletsParserHost;
+using TraceLabSDK.Types;
 using Xunit;
 
 namespace BulletsParser_TraceLabComponent.Tests
 {
     public class BulletsParserTests
     {
+        [Fact]
+        public void Compute_stores_items_under_outputName_and_writes_S_files()
+        {
+            string dir = Directory.CreateTempSubdirectory().FullName;
+            string file = Path.Combine(dir, "artifacts.txt");
+            File.WriteAllLines(file, new[] { "1. Intro", "a. first", "2. Next" });
+            TLArtifactsCollection collection = (TLArtifactsCollection)Program.Run(new[] { file, ".", "Integers", "Letters", dir }).Load("outputName");
+            string[] texts = { "1. Intro", "1. Intro\na. first", "2. Next" };
+            Assert.Equal(new[] { "0", "1", "2" }, collection.Select(artifact => artifact.Id));
+            Assert.Equal(texts, collection.Select(artifact => artifact.Text));
+            Assert.Equal(texts, Enumerable.Range(0, 3).Select(n => File.ReadAllText(Path.Combine(dir, "S" + n + ".txt"))));
+        }
+
         [Theory]
         [InlineData(Bullet_type.Integers, Bullet_type.Letters, "1", "2", "a", "b")]
         [InlineData(Bullet_type.Letters, Bullet_type.RomanNumerals, "a", "b", "i", "ii")]

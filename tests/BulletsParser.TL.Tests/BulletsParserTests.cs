@@ -34,6 +34,15 @@ namespace BulletsParser_TraceLabComponent.Tests
         }
 
         [Fact]
+        public void get_items_appends_bullets_past_the_key_list_and_skips_lines_before_the_first_item()
+        {
+            string[] letters = Enumerable.Range(0, 26).Select(n => (char)('a' + n) + ". x").Append("aa. x").ToArray();
+            Assert.Equal("z. xaa. x", BulletsParser_TL.get_items(letters, Bullet_type.Letters, Bullet_type.Integers, ".").Last());
+            Assert.Equal("1. top\nz. xaa. x", BulletsParser_TL.get_items(letters.Prepend("1. top").ToArray(), Bullet_type.Integers, Bullet_type.Letters, ".").Last());
+            Assert.Equal(new List<string> { "1. Intro" }, BulletsParser_TL.get_items(new[] { "Title", "", "1. Intro" }, Bullet_type.Integers, Bullet_type.Letters, "."));
+        }
+
+        [Fact]
         public void parse_line_splits_key_and_value_at_delimiter()
         {
             Assert.Equal(new[] { "1", " Intro" }, BulletsParser_TL.parse_line("1. Intro", "."));

@@ -6,6 +6,7 @@ using TraceLabSDK.Component.Config;
 using TraceLabSDK.Types;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 
 namespace BulletsParser_TraceLabComponent
 {
@@ -97,14 +98,14 @@ namespace BulletsParser_TraceLabComponent
 			string[] temp_keys = level2_keys;
 			foreach(string line in lines)
 			{
-				Debug.WriteLine(line[0]);
-				Debug.WriteLine(Convert.ToString(level1_keys[0]));
+				Debug.WriteLine(line.FirstOrDefault());
+				Debug.WriteLine(Convert.ToString(level1_keys.FirstOrDefault()));
 				string[] parsed_line = parse_line(line,delim);
 				string key = parsed_line[0];
 				string val = parsed_line[1];
 				Debug.WriteLine("key:"+key);
 				Debug.WriteLine("val:"+val);
-				if (key==Convert.ToString(level1_keys[0]))
+				if (key==Convert.ToString(level1_keys.FirstOrDefault()))
 				{
 					temp_keys=level2_keys;
 					level1_keys=level1_keys.Slice(1,level1_keys.Length);
@@ -113,7 +114,7 @@ namespace BulletsParser_TraceLabComponent
 					text_nums=text;
 					items.Add(text);
 				}
-				else if(key == Convert.ToString(temp_keys[0]))
+				else if(key == Convert.ToString(temp_keys.FirstOrDefault()))
 				{
 					temp_keys=temp_keys.Slice(1,temp_keys.Length);
 					text="";
@@ -121,7 +122,7 @@ namespace BulletsParser_TraceLabComponent
 					items.Add(text);
 					
 				}
-				else
+				else if (items.Count > 0)
 				{
 					//append
 					text+=line;

@@ -99,13 +99,13 @@ namespace BulletsParser_TraceLabComponent
 			foreach(string line in lines)
 			{
 				Debug.WriteLine(line.FirstOrDefault());
-				Debug.WriteLine(Convert.ToString(level1_keys.FirstOrDefault()));
+				Debug.WriteLine(level1_keys.FirstOrDefault());
 				string[] parsed_line = parse_line(line,delim);
 				string key = parsed_line[0];
 				string val = parsed_line[1];
 				Debug.WriteLine("key:"+key);
 				Debug.WriteLine("val:"+val);
-				if (key==Convert.ToString(level1_keys.FirstOrDefault()))
+				if (key==level1_keys.FirstOrDefault())
 				{
 					temp_keys=level2_keys;
 					level1_keys=level1_keys.Slice(1,level1_keys.Length);
@@ -114,7 +114,7 @@ namespace BulletsParser_TraceLabComponent
 					text_nums=text;
 					items.Add(text);
 				}
-				else if(key == Convert.ToString(temp_keys.FirstOrDefault()))
+				else if(key == temp_keys.FirstOrDefault())
 				{
 					temp_keys=temp_keys.Slice(1,temp_keys.Length);
 					text="";

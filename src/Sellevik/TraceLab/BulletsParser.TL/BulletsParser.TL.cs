@@ -109,16 +109,14 @@ namespace BulletsParser_TraceLabComponent
 				{
 					temp_keys=level2_keys;
 					level1_keys=level1_keys.Slice(1,level1_keys.Length);
-					text="";
-					text="" + line;
+					text=line;
 					text_nums=text;
 					items.Add(text);
 				}
 				else if(key == temp_keys.FirstOrDefault())
 				{
 					temp_keys=temp_keys.Slice(1,temp_keys.Length);
-					text="";
-					text=text_nums + "\n"+ text +line;
+					text=text_nums + "\n"+ line;
 					items.Add(text);
 					
 				}

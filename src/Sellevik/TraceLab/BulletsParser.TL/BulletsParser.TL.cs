@@ -132,14 +132,13 @@ namespace BulletsParser_TraceLabComponent
         
         public static string[] parse_line(String line, string delim)
         {
-        	string del = delim;
         	string key = "";
         	string val = "";
         	bool valid = false;
         	foreach(char ch in line)
         	{
         		Debug.WriteLine(ch);
-        		if(Convert.ToString(ch)==del)
+        		if(Convert.ToString(ch)==delim)
         		{	// data check
         			Debug.WriteLine("Match");
         			valid = true;
@@ -157,8 +156,7 @@ namespace BulletsParser_TraceLabComponent
         			
         		}
         	}
-        	string[] output = new string[]{key,val};
-        	return(output);
+        	return new string[]{key,val};
         }
     }
 }
